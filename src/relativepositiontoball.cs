@@ -38,8 +38,8 @@ using UnityEngine.UI;
         float forwardinput = Input.GetAxis("Vertical"); 
         
         // Pressing up shortens the distance, which gives a weaker shot.
-        if (totalforce <= 25){totalforce -= forwardinput;}
-        else{totalforce = 25;}
+        totalforce -= forwardinput;
+        if (totalforce > 25){totalforce = 25;}
         
         if(totalforce < 15){totalforce = 15;}
 

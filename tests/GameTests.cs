@@ -51,7 +51,8 @@ public class GameTests
         var t = Run(new Table(), "1 0", 90);
         Assert.Equal(15, t.cue.transform.position.x, 2);
         Assert.Equal(0, t.cue.transform.position.z, 2);
-        Assert.InRange(Distance(Run(t, "0 -1", 20)), 25f, 26f);
+        Assert.Equal(25, Distance(Run(t, "0 -1", 21)), 3);
+        Assert.Equal(20000, Run(t, "0 -1").hit.forwardforce, 0);
         Assert.Equal(15, Distance(Run(t, "0 1", 20)), 3);
     }
 
