@@ -16,9 +16,9 @@ using UnityEngine.UI;
         // Force is split into x and z from the stick's y rotation, so the shot follows where the
         // cue is turned; y stays 0.
         float move_force_x = forwardforce * Mathf.Cos((pooolstick.localEulerAngles.y + 90) * Mathf.Deg2Rad);
-        float move_force_y = forwardforce * Mathf.Sin((pooolstick.localEulerAngles.y - 90) * Mathf.Deg2Rad);
+        float move_force_z = forwardforce * Mathf.Sin((pooolstick.localEulerAngles.y - 90) * Mathf.Deg2Rad);
         
-        rb.AddForce(move_force_x,0,move_force_y); 
+        rb.AddForce(move_force_x,0,move_force_z); 
     }
 
     void Update() {
