@@ -7,7 +7,7 @@ using UnityEngine.UI;
     public Renderer rend;
     public Button button1;
     private float tiltAngle = 1f;
-    private float totalforce = 15f;
+    private float distance = 15f;
     public float angle;
     
     
@@ -18,10 +18,10 @@ using UnityEngine.UI;
     /// </summary>
     void Start()
     {
-        totalforce = 15f;
+        distance = 15f;
         
-        offset.z = (whiteball.position.z) - totalforce*Mathf.Cos(angle*Mathf.Deg2Rad);
-        offset.x = (whiteball.position.x) + totalforce*Mathf.Sin(angle*Mathf.Deg2Rad);
+        offset.z = (whiteball.position.z) - distance*Mathf.Cos(angle*Mathf.Deg2Rad);
+        offset.x = (whiteball.position.x) + distance*Mathf.Sin(angle*Mathf.Deg2Rad);
         offset.y = transform.position.y;
         transform.position = offset;
     }
@@ -38,10 +38,10 @@ using UnityEngine.UI;
         float forwardinput = Input.GetAxis("Vertical"); 
         
         // Pressing up shortens the distance, which gives a weaker shot.
-        totalforce -= forwardinput;
-        if (totalforce > 25){totalforce = 25;}
+        distance -= forwardinput;
+        if (distance > 25){distance = 25;}
         
-        if(totalforce < 15){totalforce = 15;}
+        if(distance < 15){distance = 15;}
 
         angle += h;
         
@@ -53,8 +53,8 @@ using UnityEngine.UI;
         
 
         // The cue circles the ball: at angle 0 it sits straight behind on z.
-        offset.z = (whiteball.position.z) - totalforce*Mathf.Cos(angle*Mathf.Deg2Rad);
-        offset.x = (whiteball.position.x) + totalforce*Mathf.Sin(angle*Mathf.Deg2Rad);
+        offset.z = (whiteball.position.z) - distance*Mathf.Cos(angle*Mathf.Deg2Rad);
+        offset.x = (whiteball.position.x) + distance*Mathf.Sin(angle*Mathf.Deg2Rad);
         offset.y = transform.position.y;
         transform.position = offset;
         Quaternion target = Quaternion.Euler(100, -angle, 0);
