@@ -57,8 +57,7 @@ using UnityEngine.UI;
         offset.x = (whiteball.position.x) + distance*Mathf.Sin(angle*Mathf.Deg2Rad);
         offset.y = transform.position.y;
         transform.position = offset;
-        Quaternion target = Quaternion.Euler(100, -angle, 0);
-        transform.rotation = target;
+        transform.rotation = Quaternion.Euler(100, -angle, 0);
 
         // The cue is hidden and the shot button disabled while the white ball is still moving.
         if(whiteball.velocity != Vector3.zero){
